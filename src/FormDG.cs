@@ -78,7 +78,7 @@ namespace WindowsFormsApp1
 
             // The name is shown immediately from the caller's selection, then replaced by the
             // broker's value if the query returns the group.
-            textBoxDgName.Text = Form1.Globals.DgName;
+            textBoxDgName.Text = Program.GlobalDG;
             // Create Runspace
             Runspace runspace = RunspaceFactory.CreateRunspace();
             runspace.Open();
@@ -204,11 +204,11 @@ namespace WindowsFormsApp1
                     // contributes 0 load.
                     total1++;
                     ListViewItem item0 = new ListViewItem(result.Members["MachineName"].Value.ToString());
-                    // A null or non-numeric LoadIndex is swallowed. The row then lacks the load
-                    // cell, so its later cells shift one column left.
+                    // A null or non-numeric LoadIndex adds no load. A null one leaves the load
+                    // cell empty, so the later cells stay under their own columns.
                     try
                     {
-                        item0.SubItems.Add(result.Members["LoadIndex"].Value.ToString());
+                        item0.SubItems.Add(Convert.ToString(result.Members["LoadIndex"].Value));
                         intLoad = intLoad + Convert.ToInt32(result.Members["LoadIndex"].Value.ToString());
                     }
                     catch

@@ -137,7 +137,7 @@ namespace WindowsFormsApp1
                 PS.Runspace = rs;
                 // This reuses the same runspace, so the variables set here replace the ones from
                 // the first query.
-                PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Form1.Globals.XaServer);
+                PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                 PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                 PS.Runspace.SessionStateProxy.SetVariable("VarSrvUid", Server.Globals.SrvUid);
                 PS.AddScript("asnp Citrix.Broker.Admin.V2");
@@ -215,7 +215,7 @@ namespace WindowsFormsApp1
             // When TCP135 is 2, every WMI section is skipped. CPU, memory and type show "--", and
             // the policy button is disabled. Any other value, including the default 1, goes on to
             // connect.
-            if(Form1.Globals.TCP135 == 2)
+            if(Server.Globals.TCP135 == 2)
             {
                 buttonGpoSrv.Enabled = false;
                 textBoxCpu.Text = "--";
@@ -333,7 +333,7 @@ namespace WindowsFormsApp1
             textBoxCountGpo.Text = "";
             try {      
                 // RSOP Serveur
-                    ManagementScope ms2 = new ManagementScope(string.Format("\\\\" + Form1.Globals.XaServer.Split('\\')[1] + "\\root\\RSOP\\Computer", "."));
+                    ManagementScope ms2 = new ManagementScope(string.Format("\\\\" + Program.GlobalSrv.Split('\\')[1] + "\\root\\RSOP\\Computer", "."));
                     ms2.Connect();
                     ObjectQuery q2 = new ObjectQuery("SELECT * FROM RSOP_GPO");
                     ManagementObjectSearcher seach2 = new ManagementObjectSearcher(ms2, q2);
@@ -375,7 +375,7 @@ namespace WindowsFormsApp1
             using (PowerShell PS = PowerShell.Create())
             {
                 PS.Runspace = rs;
-                PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Form1.Globals.XaServer);
+                PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                 PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                 PS.Runspace.SessionStateProxy.SetVariable("VarSrvUid", Server.Globals.SrvUid);
                 PS.AddScript("asnp Citrix.Broker.Admin.V2");

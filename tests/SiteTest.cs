@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using WindowsFormsApp1;
+using Xunit;
+
+// The windows share static state (Program's selections, the Globals classes), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Gives every test its own copy of the sample site for the stand-ins, the controller the program
+/// reads from App.config, and ways to act on a window's controls as a user would.
+/// </summary>
+public abstract class SiteTest : IDisposable
+{
+    protected readonly string SitePath = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid() + ".xml");
+
+    protected SiteTest()
+    {
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site.xml"), SitePath);
+        Environment.SetEnvironmentVariable("STUB_SITE", SitePath);
+        Form1.Globals.DDC = "localhost";
+        FormSearch.Globals.Searchvar = "";
+    }
+
+    public void Dispose()
+    {
+        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            OnItsThread(form, form.Close);
+        File.Delete(SitePath);
+    }
+
+    protected XDocument Site() => XDocument.Load(SitePath);
+
+    protected void EditSite(Action<XDocument> edit)
+    {
+        XDocument site = Site();
+        edit(site);
+        site.Save(SitePath);
+    }
+
+    protected XElement Machine(XDocument site, string name) =>
+        site.Root.Elements("Machine").Single(m => (string)m.Attribute("MachineName") == name);
+
+    protected static T Get<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+    /// <summary>Raises a control's event the way a user's action does, through its On... method.</summary>
+    protected static void Raise(Control control, string onMethod, EventArgs e)
+    {
+        MethodInfo method = control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
+        method.Invoke(control, new object[] { e });
+        Application.DoEvents();
+    }
+
+    protected static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);
+
+    protected static void DoubleClickRow(ListView list, int row)
+    {
+        list.Items[row].Selected = true;
+        Raise(list, "OnDoubleClick", EventArgs.Empty);
+    }
+
+    protected static void ColumnClick(ListView list, int column) => Raise(list, "OnColumnClick", new ColumnClickEventArgs(column));
+
+    protected static string[] Column(ListView list, int column) =>
+        list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Count > column ? i.SubItems[column].Text : null).ToArray();
+
+    /// <summary>Answers the next message box with the button that reads <paramref name="answer"/>, from within its modal loop.</summary>
+    protected static void AnswerMessageBox(string answer)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+            Button button = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+            if (button == null)
+                return;
+            timer.Stop();
+            button.PerformClick();
+        };
+        timer.Start();
+    }
+
+    /// <summary>
+    /// Looks into the next modal window of type T from within its modal loop, then closes it; the
+    /// returned action, called once the window has closed, fails if it never opened or the look failed.
+    /// </summary>
+    protected static Action WhenOpen<T>(Action<T> look) where T : Form
+    {
+        Exception error = null;
+        bool seen = false;
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (form == null)
+                return;
+            timer.Stop();
+            seen = true;
+            try { look(form); }
+            catch (Exception ex) { error = ex; }
+            finally { form.Close(); }
+        };
+        timer.Start();
+        return () =>
+        {
+            timer.Stop();
+            Assert.True(seen, typeof(T).Name + " did not open");
+            if (error != null)
+                throw new Exception(typeof(T).Name + ": " + error.Message, error);
+        };
+    }
+
+    /// <summary>Waits for a window that the program opens on a thread of its own.</summary>
+    protected static T WaitForForm<T>(string name) where T : Form
+    {
+        for (int i = 0; i < 200; i++)
+        {
+            if (Application.OpenForms[name] is T form && form.Visible)
+                return form;
+            Application.DoEvents();
+            Thread.Sleep(50);
+        }
+        throw new TimeoutException(name + " did not open");
+    }
+
+    /// <summary>Runs an action on the thread that owns the window.</summary>
+    protected static void OnItsThread(Control control, Action action)
+    {
+        if (control.InvokeRequired)
+            control.Invoke(action);
+        else
+            action();
+    }
+
+    protected static T OnItsThread<T>(Control control, Func<T> read) =>
+        control.InvokeRequired ? (T)control.Invoke(read) : read();
+}
