@@ -94,7 +94,7 @@ public class SearchTests : SiteTest
     {
         Search("radioButtonSrv", "SRV02");
         DoubleClickRow(Results, 0);
-        Server server = WaitForForm<Server>("Server");
+        Server server = WaitForForm<Server>("Server", () => Server.Globals.SrvFullLoad);
         Assert.Equal("LAB\\SRV02", OnItsThread(server, () => Get<TextBox>(server, "textBoxXaServer").Text));
 
         Search("radioButtonSrv", "SRV01");
@@ -108,7 +108,7 @@ public class SearchTests : SiteTest
     {
         Search("radioButtonDG", "office");
         DoubleClickRow(Results, 0);
-        FormDG group = WaitForForm<FormDG>("FormDG");
+        FormDG group = WaitForForm<FormDG>("FormDG", () => FormDG.Globals.DGFullLoad);
         Assert.Equal("AppsOnly", OnItsThread(group, () => Get<TextBox>(group, "textBoxDgDeliType").Text));
     }
 }

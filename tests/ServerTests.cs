@@ -141,7 +141,7 @@ public class ServerTests : SiteTest
         Assert.Equal(Color.FromArgb(80, 80, 80), group.BackColor);
 
         Raise(group, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        FormDG dg = WaitForForm<FormDG>("FormDG");
+        FormDG dg = WaitForForm<FormDG>("FormDG", () => FormDG.Globals.DGFullLoad);
         Assert.Equal("DG-Finance", OnItsThread(dg, () => Get<TextBox>(dg, "textBoxDgName").Text));
     }
 

@@ -29,8 +29,17 @@ public abstract class SiteTest : IDisposable
 
     public void Dispose()
     {
-        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+        // Windows the program opened on threads of their own go first; a closed window leaves the
+        // open forms once its thread has handled the close.
+        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+        {
             OnItsThread(form, form.Close);
+            for (int i = 0; i < 100 && Application.OpenForms.Cast<Form>().Contains(form); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
         File.Delete(SitePath);
     }
 
@@ -115,12 +124,15 @@ public abstract class SiteTest : IDisposable
         };
     }
 
-    /// <summary>Waits for a window that the program opens on a thread of its own.</summary>
-    protected static T WaitForForm<T>(string name) where T : Form
+    /// <summary>
+    /// Waits for a window that the program opens on a thread of its own, until the flag it raises
+    /// once shown (FormDG.Globals.DGFullLoad, Server.Globals.SrvFullLoad) says it is loaded.
+    /// </summary>
+    protected static T WaitForForm<T>(string name, Func<string> fullLoad) where T : Form
     {
         for (int i = 0; i < 200; i++)
         {
-            if (Application.OpenForms[name] is T form && form.Visible)
+            if (Application.OpenForms[name] is T form && fullLoad() == "True")
                 return form;
             Application.DoEvents();
             Thread.Sleep(50);
