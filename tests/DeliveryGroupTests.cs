@@ -15,8 +15,6 @@ public class DeliveryGroupTests : SiteTest
         return form;
     }
 
-    private static string Text(Form form, string textBox) => Get<TextBox>(form, textBox).Text;
-
     [Fact]
     public void LoadShowsTheGroupItsApplicationsAndMachines()
     {
@@ -34,7 +32,7 @@ public class DeliveryGroupTests : SiteTest
         Assert.Equal("3", Text(form, "textBoxCountDgApps"));
 
         ListView machines = Get<ListView>(form, "listViewDgServer");
-        Assert.Equal(new[] { "LAB\\SRV01", "3500", "InUse", "False" }, machines.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+        Assert.Equal(new[] { "LAB\\SRV01", "3500", "InUse", "False" }, Row(machines, 0));
         Assert.Equal("2", Text(form, "textBoxCountDgSrv"));
         var bar = Get<CircularProgressBar.CircularProgressBar>(form, "circularProgressBarDgLoad");
         Assert.Equal(48, bar.Value);
@@ -52,7 +50,7 @@ public class DeliveryGroupTests : SiteTest
         Assert.Equal(new[] { "Excel", "SAP Logon" }, Column(Get<ListView>(form, "listViewDgApps"), 0));
         // The machine without a LoadIndex keeps an empty load cell: state and maintenance stay in their columns.
         Assert.Equal(new[] { "LAB\\SRV03", "", "Unregistered", "True" },
-            Get<ListView>(form, "listViewDgServer").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+            Row(Get<ListView>(form, "listViewDgServer"), 0));
         Assert.Equal(0, Get<CircularProgressBar.CircularProgressBar>(form, "circularProgressBarDgLoad").Value);
     }
 

@@ -3,34 +3,18 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApp1;
 using Xunit;
 
 public class ServerTests : SiteTest
 {
-    private Server Open(string machine)
-    {
-        Program.GlobalSrv = machine;
-        var form = new Server();
-        form.Show();
-        Application.DoEvents();
-        return form;
-    }
-
-    private static string Text(Form form, string textBox) => Get<TextBox>(form, textBox).Text;
-
     private static CircularProgressBar.CircularProgressBar Bar(Form form) => Get<CircularProgressBar.CircularProgressBar>(form, "circularProgressBarSrvLoad");
-
-    private string[] Processes(string computer) =>
-        Site().Root.Elements("Computer").Single(c => (string)c.Attribute("Name") == computer)
-            .Descendants("Win32_Process").Select(p => (string)p.Attribute("Name")).ToArray();
 
     [Fact]
     public void LoadShowsTheMachineItsSessionsAndPing()
     {
-        Server form = Open("LAB\\SRV01");
+        Server form = OpenServer("LAB\\SRV01");
         Assert.Equal(new[] { "MC-Office", "DG-Office", "localhost", "127.0.0.2", "Windows 2019", "Registered", "False" },
             new[] { "textBoxSrvCatalogName", "textBoxSrvDesktopName", "textBoxController", "textBoxIPAddress", "textBoxOSType",
                     "textBoxRegistrationState", "textBoxInMaintenanceMode" }.Select(t => Text(form, t)));
@@ -41,7 +25,7 @@ public class ServerTests : SiteTest
         Assert.Equal(10000, Bar(form).Maximum);
 
         ListView sessions = Get<ListView>(form, "listViewSrvuser");
-        Assert.Equal(new[] { "--", "LAB\\alice", "Excel", "12/13/2026 08:02:11", "HDX" }, sessions.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+        Assert.Equal(new[] { "--", "LAB\\alice", "Excel", "12/13/2026 08:02:11", "HDX" }, Row(sessions, 0));
         Assert.Equal(new[] { "LAB\\alice", "LAB\\bob" }, Column(sessions, 1));
         Assert.Equal("2", Text(form, "textBoxCountUsr"));
     }
@@ -49,12 +33,12 @@ public class ServerTests : SiteTest
     [Fact]
     public void AnUnregisteredMachineInMaintenanceWithoutLoadOrStartTime()
     {
-        Server form = Open("LAB\\SRV03");
+        Server form = OpenServer("LAB\\SRV03");
         Assert.Equal(Color.Red, Get<TextBox>(form, "textBoxRegistrationState").BackColor);
         Assert.Equal(Color.Red, Get<TextBox>(form, "textBoxInMaintenanceMode").BackColor);
         Assert.Equal(1, Bar(form).Value);
         Assert.Equal(new[] { "--", "LAB\\dave", "", "no value", "HDX" },
-            Get<ListView>(form, "listViewSrvuser").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+            Row(Get<ListView>(form, "listViewSrvuser"), 0));
     }
 
     [Theory]
@@ -65,7 +49,7 @@ public class ServerTests : SiteTest
     public void LoadColourBands(string load, string colour)
     {
         EditSite(site => Machine(site, "LAB\\SRV02").SetAttributeValue("LoadIndex", load));
-        Assert.Equal(Color.FromName(colour), Bar(Open("LAB\\SRV02")).ProgressColor);
+        Assert.Equal(Color.FromName(colour), Bar(OpenServer("LAB\\SRV02")).ProgressColor);
     }
 
     [Theory]
@@ -73,7 +57,7 @@ public class ServerTests : SiteTest
     [InlineData("LAB\\SRV03", "12", "1", "Physical", 2)]
     public void WmiGivesMemoryProcessorsKindAndProcesses(string machine, string gb, string cpus, string kind, int processes)
     {
-        Server form = Open(machine);
+        Server form = OpenServer(machine);
         Assert.Equal(new[] { gb, cpus, kind }, new[] { "textBoxGo", "textBoxCpu", "textBoxVirtual" }.Select(t => Text(form, t)));
         Assert.Equal(processes, Get<ListView>(form, "listViewProcess").Items.Count);
         Assert.Equal(processes.ToString(), Text(form, "textBoxCountProcess"));
@@ -82,7 +66,7 @@ public class ServerTests : SiteTest
     [Fact]
     public void ProcessesSortByNumberThenReverse()
     {
-        ListView processes = Get<ListView>(Open("LAB\\SRV01"), "listViewProcess");
+        ListView processes = Get<ListView>(OpenServer("LAB\\SRV01"), "listViewProcess");
         ColumnClick(processes, 2);
         Assert.Equal(new[] { "4", "612", "2440", "2516", "3120" }, Column(processes, 2));
         ColumnClick(processes, 2);
@@ -95,7 +79,7 @@ public class ServerTests : SiteTest
     [InlineData("LAB\\SRV03", new[] { "Error" }, "")]
     public void GposAreListedOrErrorWhenWmiFails(string machine, string[] gpos, string count)
     {
-        Server form = Open(machine);
+        Server form = OpenServer(machine);
         Click(Get<Button>(form, "buttonGpoSrv"));
         Assert.Equal(gpos, Column(Get<ListView>(form, "listViewGpoSrv"), 0));
         Assert.Equal(count, Text(form, "textBoxCountGpo"));
@@ -104,7 +88,7 @@ public class ServerTests : SiteTest
     [Fact]
     public void KillTerminatesTheSelectedProcessOnlyWhenOneIsSelected()
     {
-        Server form = Open("LAB\\SRV01");
+        Server form = OpenServer("LAB\\SRV01");
         ListView processes = Get<ListView>(form, "listViewProcess");
         PictureBox kill = Get<PictureBox>(form, "pictureBox8");
         Click(kill);
@@ -121,7 +105,7 @@ public class ServerTests : SiteTest
     [Fact]
     public void MaintenanceIsSwitchedAfterConfirmation()
     {
-        Server form = Open("LAB\\SRV01");
+        Server form = OpenServer("LAB\\SRV01");
         AnswerMessageBox("Yes");
         Click(Get<TextBox>(form, "textBoxInMaintenanceMode"));
         Assert.Equal("True", Text(form, "textBoxInMaintenanceMode"));
@@ -133,7 +117,7 @@ public class ServerTests : SiteTest
     [Fact]
     public void TheDeliveryGroupBoxHighlightsAndOpensTheGroup()
     {
-        Server form = Open("LAB\\SRV03");
+        Server form = OpenServer("LAB\\SRV03");
         TextBox group = Get<TextBox>(form, "textBoxSrvDesktopName");
         Raise(group, "OnMouseHover", EventArgs.Empty);
         Assert.Equal(Color.SkyBlue, group.BackColor);
@@ -162,9 +146,8 @@ public class ServerTests : SiteTest
         Environment.SetEnvironmentVariable("SystemRoot", root);
         try
         {
-            Click(Get<PictureBox>(Open("LAB\\SRV02"), icon));
-            for (int i = 0; i < 100 && !File.Exists(log); i++)
-                Thread.Sleep(50);
+            Click(Get<PictureBox>(OpenServer("LAB\\SRV02"), icon));
+            PumpUntil(() => File.Exists(log), 5000);
             Assert.Equal(program + " " + arguments, File.ReadAllText(log).Trim());
         }
         finally

@@ -34,11 +34,7 @@ public abstract class SiteTest : IDisposable
         foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
         {
             OnItsThread(form, form.Close);
-            for (int i = 0; i < 100 && Application.OpenForms.Cast<Form>().Contains(form); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            PumpUntil(() => !Application.OpenForms.Cast<Form>().Contains(form), 2000);
         }
         File.Delete(SitePath);
     }
@@ -55,6 +51,20 @@ public abstract class SiteTest : IDisposable
     protected XElement Machine(XDocument site, string name) =>
         site.Root.Elements("Machine").Single(m => (string)m.Attribute("MachineName") == name);
 
+    protected string[] Processes(string computer) =>
+        Site().Root.Elements("Computer").Single(c => (string)c.Attribute("Name") == computer)
+            .Descendants("Win32_Process").Select(p => (string)p.Attribute("Name")).ToArray();
+
+    /// <summary>Opens the Server window for a machine as its callers do, through Program.GlobalSrv.</summary>
+    protected static Server OpenServer(string machine)
+    {
+        Program.GlobalSrv = machine;
+        var form = new Server();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
     protected static T Get<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
     /// <summary>Raises a control's event the way a user's action does, through its On... method.</summary>
@@ -64,6 +74,11 @@ public abstract class SiteTest : IDisposable
         method.Invoke(control, new object[] { e });
         Application.DoEvents();
     }
+
+    protected static string Text(Form form, string textBox) => Get<TextBox>(form, textBox).Text;
+
+    protected static string[] Row(ListView list, int row) =>
+        list.Items[row].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray();
 
     protected static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);
 
@@ -130,14 +145,22 @@ public abstract class SiteTest : IDisposable
     /// </summary>
     protected static T WaitForForm<T>(string name, Func<string> fullLoad) where T : Form
     {
-        for (int i = 0; i < 200; i++)
+        if (!PumpUntil(() => Application.OpenForms[name] is T && fullLoad() == "True", 10000))
+            throw new TimeoutException(name + " did not open");
+        return (T)Application.OpenForms[name];
+    }
+
+    /// <summary>Handles this thread's window messages until done() holds or the time, in ms, is up.</summary>
+    protected static bool PumpUntil(Func<bool> done, int milliseconds)
+    {
+        for (int waited = 0; !done(); waited += 20)
         {
-            if (Application.OpenForms[name] is T form && fullLoad() == "True")
-                return form;
+            if (waited >= milliseconds)
+                return false;
             Application.DoEvents();
-            Thread.Sleep(50);
+            Thread.Sleep(20);
         }
-        throw new TimeoutException(name + " did not open");
+        return true;
     }
 
     /// <summary>Runs an action on the thread that owns the window.</summary>

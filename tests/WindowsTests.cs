@@ -1,21 +1,10 @@
 using System.Drawing;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApp1;
 using Xunit;
 
 public class WindowsTests : SiteTest
 {
-    private Server OpenServer(string machine)
-    {
-        Program.GlobalSrv = machine;
-        var form = new Server();
-        form.Show();
-        Application.DoEvents();
-        return form;
-    }
-
     [Fact]
     public void RealtimeFollowsTheMachinesLoadWhileOpen()
     {
@@ -26,11 +15,7 @@ public class WindowsTests : SiteTest
             Assert.Equal(6200, bar.Value);
             Assert.Equal(Color.DarkOrange, bar.ProgressColor);
             EditSite(site => Machine(site, "LAB\\SRV02").SetAttributeValue("LoadIndex", "8000"));
-            for (int i = 0; i < 100 && bar.Value != 8000; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
+            PumpUntil(() => bar.Value == 8000, 5000);
             Assert.Equal(8000, bar.Value);
             Assert.Equal(Color.Red, bar.ProgressColor);
         });
@@ -45,8 +30,7 @@ public class WindowsTests : SiteTest
         var verify = WhenOpen<Form_GpUpdate>(gpUpdate => Assert.StartsWith("Started", Get<TextBox>(gpUpdate, "textBoxGpUpdate").Text));
         Click(Get<PictureBox>(server, "pictureBox13"));
         verify();
-        var computers = Site().Root.Elements("Computer").ToDictionary(c => (string)c.Attribute("Name"), c => c.Descendants("Win32_Process").Select(p => (string)p.Attribute("Name")).ToList());
-        Assert.Contains("gpupdate.exe", computers["SRV02"]);
-        Assert.DoesNotContain("gpupdate.exe", computers["SRV01"]);
+        Assert.Contains("gpupdate.exe", Processes("SRV02"));
+        Assert.DoesNotContain("gpupdate.exe", Processes("SRV01"));
     }
 }
