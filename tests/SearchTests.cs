@@ -100,7 +100,7 @@ public class SearchTests : SiteTest
         Search("radioButtonSrv", "SRV01");
         DoubleClickRow(Results, 0);
         System.Threading.Thread.Sleep(500);
-        Assert.Single(Application.OpenForms.OfType<Server>());
+        Assert.Single(OpenForms().OfType<Server>());
     }
 
     [Fact]

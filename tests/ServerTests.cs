@@ -147,7 +147,7 @@ public class ServerTests : SiteTest
         try
         {
             Click(Get<PictureBox>(OpenServer("LAB\\SRV02"), icon));
-            PumpUntil(() => File.Exists(log), 5000);
+            WaitUntil(() => File.Exists(log), 5000, false);
             Assert.Equal(program + " " + arguments, File.ReadAllText(log).Trim());
         }
         finally

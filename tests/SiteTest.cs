@@ -30,13 +30,29 @@ public abstract class SiteTest : IDisposable
     public void Dispose()
     {
         // Windows the program opened on threads of their own go first; a closed window leaves the
-        // open forms once its thread has handled the close.
-        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+        // open forms once its thread has handled the close. The close is posted, not awaited, so a
+        // thread that no longer handles messages cannot hold the test up.
+        foreach (Form form in Enumerable.Reverse(OpenForms()))
         {
-            OnItsThread(form, form.Close);
-            PumpUntil(() => !Application.OpenForms.Cast<Form>().Contains(form), 2000);
+            bool ownThread = !form.InvokeRequired;
+            if (ownThread)
+                form.Close();
+            else
+                form.BeginInvoke((Action)form.Close);
+            WaitUntil(() => !OpenForms().Contains(form), 2000, ownThread);
         }
         File.Delete(SitePath);
+    }
+
+    // The open forms change under a reader while another window's thread opens or closes one;
+    // the copy is then taken again.
+    protected static Form[] OpenForms()
+    {
+        while (true)
+        {
+            try { return Application.OpenForms.Cast<Form>().ToArray(); }
+            catch (InvalidOperationException) { }
+        }
     }
 
     protected XDocument Site() => XDocument.Load(SitePath);
@@ -99,7 +115,7 @@ public abstract class SiteTest : IDisposable
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+            Form box = OpenForms().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
             Button button = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
             if (button == null)
                 return;
@@ -120,7 +136,7 @@ public abstract class SiteTest : IDisposable
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            T form = OpenForms().OfType<T>().FirstOrDefault(f => f.Visible);
             if (form == null)
                 return;
             timer.Stop();
@@ -145,33 +161,31 @@ public abstract class SiteTest : IDisposable
     /// </summary>
     protected static T WaitForForm<T>(string name, Func<string> fullLoad) where T : Form
     {
-        if (!PumpUntil(() => Application.OpenForms[name] is T && fullLoad() == "True", 10000))
+        T form = null;
+        if (!WaitUntil(() => (form = OpenForms().OfType<T>().FirstOrDefault(f => f.Name == name)) != null && fullLoad() == "True", 10000, false))
             throw new TimeoutException(name + " did not open");
-        return (T)Application.OpenForms[name];
+        return form;
     }
 
-    /// <summary>Handles this thread's window messages until done() holds or the time, in ms, is up.</summary>
-    protected static bool PumpUntil(Func<bool> done, int milliseconds)
+    /// <summary>
+    /// Waits until done() holds or the time, in ms, is up, handling this thread's window messages
+    /// if asked. While another thread's window opens or closes this thread handles none: with both
+    /// threads handling messages, Mono's test host was seen to crash on a corrupted native heap.
+    /// </summary>
+    protected static bool WaitUntil(Func<bool> done, int milliseconds, bool handleMessages)
     {
         for (int waited = 0; !done(); waited += 20)
         {
             if (waited >= milliseconds)
                 return false;
-            Application.DoEvents();
+            if (handleMessages)
+                Application.DoEvents();
             Thread.Sleep(20);
         }
         return true;
     }
 
-    /// <summary>Runs an action on the thread that owns the window.</summary>
-    protected static void OnItsThread(Control control, Action action)
-    {
-        if (control.InvokeRequired)
-            control.Invoke(action);
-        else
-            action();
-    }
-
+    /// <summary>Reads a value on the thread that owns the window.</summary>
     protected static T OnItsThread<T>(Control control, Func<T> read) =>
         control.InvokeRequired ? (T)control.Invoke(read) : read();
 }

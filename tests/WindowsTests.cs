@@ -15,7 +15,7 @@ public class WindowsTests : SiteTest
             Assert.Equal(6200, bar.Value);
             Assert.Equal(Color.DarkOrange, bar.ProgressColor);
             EditSite(site => Machine(site, "LAB\\SRV02").SetAttributeValue("LoadIndex", "8000"));
-            PumpUntil(() => bar.Value == 8000, 5000);
+            WaitUntil(() => bar.Value == 8000, 5000, true);
             Assert.Equal(8000, bar.Value);
             Assert.Equal(Color.Red, bar.ProgressColor);
         });
