@@ -19,7 +19,7 @@ namespace WindowsFormsApp1
 
         private void FormApp_Load(object sender, EventArgs e)
         {
-            Runspace runspace = RunspaceFactory.CreateRunspace();
+            using Runspace runspace = RunspaceFactory.CreateRunspace();
             runspace.Open();
             using (PowerShell powerShellInstance = PowerShell.Create())
             {

@@ -80,7 +80,7 @@ namespace WindowsFormsApp1
             // broker's value if the query returns the group.
             textBoxDgName.Text = Program.GlobalDG;
             // Create Runspace
-            Runspace runspace = RunspaceFactory.CreateRunspace();
+            using Runspace runspace = RunspaceFactory.CreateRunspace();
             runspace.Open();
             using (PowerShell powerShellInstance = PowerShell.Create())
             {
@@ -118,7 +118,8 @@ namespace WindowsFormsApp1
                         textBoxTotalDeskt.Text = result.Members["TotalDesktops"].Value.ToString();
                         textBoxDgCountSess.Text = result.Members["Sessions"].Value.ToString();
                         textBoxDgCountMach.Text = result.Members["TotalDesktops"].Value.ToString();
-                        textBoxDgCountRegis.Text = result.Members["DesktopsInUse"].Value.ToString();
+                        // Registered machines are all the group's machines less the unregistered ones.
+                        textBoxDgCountRegis.Text = (Convert.ToInt32(result.Members["TotalDesktops"].Value) - Convert.ToInt32(result.Members["DesktopsUnregistered"].Value)).ToString();
                         textBoxDgCountUnreg.Text = result.Members["DesktopsUnregistered"].Value.ToString();
                         textBoxDgMaintenance.Text = result.Members["InMaintenanceMode"].Value.ToString();
                         // Red means maintenance is on; green means the group is accepting
@@ -156,6 +157,7 @@ namespace WindowsFormsApp1
                 powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDGUid", FormDG.Globals.DGUid);
                 powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                 // Main Script
+                powerShellInstance.Commands.Clear();
                 powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                 // Applications are fetched for the whole site and filtered client-side to those
                 // whose associated desktop group Uids include this group.
@@ -186,6 +188,7 @@ namespace WindowsFormsApp1
                 powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDGuid", FormDG.Globals.DGUid);
                 powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                 // Main Script
+                powerShellInstance.Commands.Clear();
                 powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                 powerShellInstance.AddScript("get-brokerMachine -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 |?{$_.DesktopGroupUid -eq $VarPoshDGuid}|Select MachineName,LoadIndex,SummaryState,InMaintenanceMode");
                 Collection<PSObject> returnDgServer = powerShellInstance.Invoke();
@@ -423,7 +426,7 @@ namespace WindowsFormsApp1
         /// </summary>
         private void textBoxDgMaintenance_Click(object sender, EventArgs e)
         {
-            Runspace runspace = RunspaceFactory.CreateRunspace();
+            using Runspace runspace = RunspaceFactory.CreateRunspace();
             runspace.Open();
             using (PowerShell powerShellInstance = PowerShell.Create())
             {
@@ -462,6 +465,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         // LoggingId attaches this change to the audit operation opened above. It
                         // must run after Start and before Stop.
@@ -471,6 +475,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix*");
                         // The operation is always closed as successful; the outcome of the Set
                         // call is not checked.
@@ -479,6 +484,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
+                        powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         // The state is re-read from the broker rather than assumed, so the box
                         // shows what the server actually holds.
@@ -533,6 +539,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         // Setting maintenance to False is tagged with the same audit Id.
                         powerShellInstance.AddScript("Set-BrokerDesktopGroup -adminaddress $VarPoshDDC -InMaintenanceMode $False -LoggingId $IdMaint -Name $VarPoshDG");
@@ -542,6 +549,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix*");
                         // The audit operation is closed as successful whatever the Set call
                         // produced.
@@ -551,6 +559,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
+                        powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         powerShellInstance.AddScript("get-brokerDesktopGroup -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 $VarPoshDG|select Name,InMaintenanceMode");
                         // The box is refreshed from the server's reported state.

@@ -42,7 +42,7 @@ namespace WindowsFormsApp1
 
         private void ReadLoad()
         {
-            Runspace rs = RunspaceFactory.CreateRunspace();
+            using Runspace rs = RunspaceFactory.CreateRunspace();
             rs.Open();
             using (PowerShell PS = PowerShell.Create())
             {

@@ -19,17 +19,17 @@ namespace WindowsFormsApp1
         private void pictureBox10_Click(object sender, EventArgs e)
         {
             listViewSearch.Items.Clear();
-            if (String.IsNullOrWhiteSpace(textBoxSearch.Text))
+            if (String.IsNullOrWhiteSpace(textBoxSearch.Text) || textBoxSearch.Text == "Please enter value")
             {
-                // The prompt is written into the search box itself, so pressing search again
-                // without clearing it runs a search for that prompt text.
+                // The prompt is written into the search box itself; pressing search again
+                // without changing it asks again instead of searching for the prompt.
                 textBoxSearch.Text = "Please enter value";
             }
             else
             {
                 if (radioButtonApp.Checked == true)
                 {
-                    Runspace runspace = RunspaceFactory.CreateRunspace();
+                    using Runspace runspace = RunspaceFactory.CreateRunspace();
                     runspace.Open();
                     using (PowerShell powerShellInstance = PowerShell.Create())
                     {
@@ -43,8 +43,8 @@ namespace WindowsFormsApp1
                         // invalid pattern makes Invoke fail.
                         powerShellInstance.AddScript("get-brokerapplication -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 |?{$_.ApplicationName -match $VarPoshSearch}|select ApplicationName,Uid");
                         Collection<PSObject> result = powerShellInstance.Invoke();
-                        // The runspace is opened outside the using block and closed only here, so
-                        // if Invoke throws it stays open and is never disposed.
+                        // The runspace is closed here; if Invoke throws, its using declaration
+                        // still disposes it.
                         runspace.Close();
                         foreach (PSObject rowp3 in result)
                         {
@@ -63,7 +63,7 @@ namespace WindowsFormsApp1
                 }
                 else if (radioButtonSrv.Checked == true)
                 {
-                    Runspace runspace = RunspaceFactory.CreateRunspace();
+                    using Runspace runspace = RunspaceFactory.CreateRunspace();
                     runspace.Open();
                     using (PowerShell powerShellInstance = PowerShell.Create())
                     {
@@ -85,7 +85,7 @@ namespace WindowsFormsApp1
                 }
                 else if (radioButtonDG.Checked == true)
                 {
-                    Runspace runspace = RunspaceFactory.CreateRunspace();
+                    using Runspace runspace = RunspaceFactory.CreateRunspace();
                     runspace.Open();
                     using (PowerShell powerShellInstance = PowerShell.Create())
                     {
@@ -107,7 +107,7 @@ namespace WindowsFormsApp1
                 }
                 else if (radioButtonMC.Checked == true)
                 {
-                    Runspace runspace = RunspaceFactory.CreateRunspace();
+                    using Runspace runspace = RunspaceFactory.CreateRunspace();
                     runspace.Open();
                     using (PowerShell powerShellInstance = PowerShell.Create())
                     {

@@ -44,7 +44,7 @@ namespace WindowsFormsApp1
         {
             bool TestPing;
             textBoxXaServer.Text = Program.GlobalSrv;
-            Runspace rs = RunspaceFactory.CreateRunspace();
+            using Runspace rs = RunspaceFactory.CreateRunspace();
             rs.Open();
 
             using (PowerShell PS = PowerShell.Create())
@@ -57,6 +57,10 @@ namespace WindowsFormsApp1
                 PS.AddScript("asnp Citrix.Broker.Admin.V2");
                 PS.AddScript("get-brokerMachine -adminaddress $VarPoshDDC $VarPoshSrv");
                 var results = PS.Invoke();
+                // Cleared first, so a machine the broker does not return keeps no earlier
+                // server's address or Uid.
+                Server.Globals.SrvIP = "";
+                Server.Globals.SrvUid = "";
 
                 // Normally one machine comes back. If several match, the last one's values are
                 // what stay in the text boxes and in Globals.
@@ -140,6 +144,7 @@ namespace WindowsFormsApp1
                 PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                 PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                 PS.Runspace.SessionStateProxy.SetVariable("VarSrvUid", Server.Globals.SrvUid);
+                PS.Commands.Clear();
                 PS.AddScript("asnp Citrix.Broker.Admin.V2");
                 // Sessions are filtered by MachineUid against SrvUid. That value is only set
                 // inside the loop above, so this query must run after it. ApplicationsInUse is
@@ -194,14 +199,15 @@ namespace WindowsFormsApp1
 
                 // test ping
                 TestPing = false;
-                Ping myPing = new Ping();
+                using Ping myPing = new Ping();
                 byte[] buffer = new byte[34567];
                 // The ping waits at most 400 ms, so a slow or silent host shows red rather than
-                // holding up the load for long.
-                PingReply reply = myPing.Send(textBoxIPAddress.Text, 400);
+                // holding up the load for long. A machine without an address is not pinged and
+                // shows red.
+                PingReply reply = textBoxIPAddress.Text == "" ? null : myPing.Send(textBoxIPAddress.Text, 400);
 
-                TestPing = (reply.Status == IPStatus.Success);
-                if (reply.Status == IPStatus.Success)
+                TestPing = (reply?.Status == IPStatus.Success);
+                if (reply?.Status == IPStatus.Success)
                 {
                     textBoxPing.BackColor = Color.LimeGreen;
                 }
@@ -212,10 +218,10 @@ namespace WindowsFormsApp1
                 }
             }
 
-            // When TCP135 is 2, every WMI section is skipped. CPU, memory and type show "--", and
-            // the policy button is disabled. Any other value, including the default 1, goes on to
-            // connect.
-            if(Server.Globals.TCP135 == 2)
+            // When TCP135 is 2, or the broker gave no address, every WMI section is skipped. CPU,
+            // memory and type show "--", and the policy button is disabled. Any other value,
+            // including the default 1, goes on to connect.
+            if(Server.Globals.TCP135 == 2 || Server.Globals.SrvIP == "")
             {
                 buttonGpoSrv.Enabled = false;
                 textBoxCpu.Text = "--";
@@ -369,7 +375,7 @@ namespace WindowsFormsApp1
             textBoxCountUsr.Text = "";
             listViewSrvuser.Items.Clear();
             // PS=>userSession
-            Runspace rs = RunspaceFactory.CreateRunspace();
+            using Runspace rs = RunspaceFactory.CreateRunspace();
             rs.Open();
 
             using (PowerShell PS = PowerShell.Create())
@@ -710,7 +716,7 @@ namespace WindowsFormsApp1
         private void textBoxInMaintenanceMode_Click(object sender, EventArgs e)
         {
 
-            Runspace rs = RunspaceFactory.CreateRunspace();
+            using Runspace rs = RunspaceFactory.CreateRunspace();
             rs.Open();
 
             using (PowerShell PS = PowerShell.Create())
@@ -743,6 +749,7 @@ namespace WindowsFormsApp1
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                     PS.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
+                    PS.Commands.Clear();
                     PS.AddScript("asnp Citrix.Broker.Admin.V2");
                     PS.AddScript("Set-BrokerMachineMaintenanceMode -adminaddress $VarPoshDDC $VarPoshSrv -MaintenanceMode $True -LoggingId $IdMaint");
                     var resultsm2 = PS.Invoke();
@@ -751,6 +758,7 @@ namespace WindowsFormsApp1
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                     PS.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
+                    PS.Commands.Clear();
                     PS.AddScript("asnp Citrix*");
                     PS.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
                     var resultsm3 = PS.Invoke();
@@ -758,6 +766,7 @@ namespace WindowsFormsApp1
                     PS.Runspace = rs;
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
+                    PS.Commands.Clear();
                     PS.AddScript("asnp Citrix.Broker.Admin.V2");
                     // MaxRecordCount is set to the Int32 maximum, 2147483647, so the broker does
                     // not cap the results.
@@ -807,6 +816,7 @@ namespace WindowsFormsApp1
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                         PS.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
+                        PS.Commands.Clear();
                         PS.AddScript("asnp Citrix.Broker.Admin.V2");
                         PS.AddScript("Set-BrokerMachineMaintenanceMode -adminaddress $VarPoshDDC $VarPoshSrv -MaintenanceMode $False -LoggingId $IdMaint");
                         var resultsm2 = PS.Invoke();
@@ -815,6 +825,7 @@ namespace WindowsFormsApp1
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
                         PS.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
+                        PS.Commands.Clear();
                         PS.AddScript("asnp Citrix*");
                         PS.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
                         var resultsm3 = PS.Invoke();
@@ -822,6 +833,7 @@ namespace WindowsFormsApp1
                         PS.Runspace = rs;
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
+                        PS.Commands.Clear();
                         PS.AddScript("asnp Citrix.Broker.Admin.V2");
                         PS.AddScript("get-brokerMachine -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 $VarPoshSrv|select Name,InMaintenanceMode");
                         var results3 = PS.Invoke();

@@ -114,6 +114,7 @@ public class DeliveryGroupTests : SiteTest
         Assert.Equal("False", box.Text);
         Assert.Equal(Color.LimeGreen, box.BackColor);
         Assert.Equal("False", (string)Site().Root.Elements("DesktopGroup").Single(g => (string)g.Attribute("Name") == "DG-Finance").Attribute("InMaintenanceMode"));
-        Assert.Contains(Site().Root.Elements("HighLevelOperation"), op => (string)op.Attribute("IsSuccessful") == "True");
+        // One audited operation, closed as successful: each step runs its own scripts only.
+        Assert.Equal("True", (string)Assert.Single(Site().Root.Elements("HighLevelOperation")).Attribute("IsSuccessful"));
     }
 }

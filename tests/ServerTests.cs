@@ -41,6 +41,18 @@ public class ServerTests : SiteTest
             Row(Get<ListView>(form, "listViewSrvuser"), 0));
     }
 
+    [Fact]
+    public void AMachineTheBrokerDoesNotReturnShowsNothingOfTheServerOpenedBefore()
+    {
+        OpenServer("LAB\\SRV01").Close();
+        Server form = OpenServer("LAB\\SRV09");
+        Assert.Empty(Get<ListView>(form, "listViewSrvuser").Items);
+        Assert.Equal("0", Text(form, "textBoxCountUsr"));
+        Assert.Equal(Color.Red, Get<TextBox>(form, "textBoxPing").BackColor);
+        Assert.Equal(new[] { "--", "--", "--" }, new[] { "textBoxGo", "textBoxCpu", "textBoxVirtual" }.Select(t => Text(form, t)));
+        Assert.Empty(Get<ListView>(form, "listViewProcess").Items);
+    }
+
     [Theory]
     [InlineData("5000", "LimeGreen")]
     [InlineData("5001", "DarkOrange")]
@@ -111,7 +123,8 @@ public class ServerTests : SiteTest
         Assert.Equal("True", Text(form, "textBoxInMaintenanceMode"));
         Assert.Equal(Color.Red, Get<TextBox>(form, "textBoxInMaintenanceMode").BackColor);
         Assert.Equal("True", (string)Machine(Site(), "LAB\\SRV01").Attribute("InMaintenanceMode"));
-        Assert.Contains(Site().Root.Elements("HighLevelOperation"), op => (string)op.Attribute("IsSuccessful") == "True");
+        // One audited operation, closed as successful: each step runs its own scripts only.
+        Assert.Equal("True", (string)Assert.Single(Site().Root.Elements("HighLevelOperation")).Attribute("IsSuccessful"));
     }
 
     [Fact]

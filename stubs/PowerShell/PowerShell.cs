@@ -8,18 +8,19 @@ namespace System.Management.Automation
 {
     public sealed class PowerShell : IDisposable
     {
-        // Like the real class, scripts stay after Invoke: the next Invoke runs them all again.
-        readonly List<string> scripts = new List<string>();
-
         PowerShell() { }
 
         public static PowerShell Create() => new PowerShell();
 
         public Runspace Runspace { get; set; }
 
+        // Like the real class, scripts stay after Invoke: the next Invoke runs them all again,
+        // unless Commands.Clear() is called first.
+        public PSCommand Commands { get; } = new PSCommand();
+
         public PowerShell AddScript(string script)
         {
-            scripts.Add(script);
+            Commands.Scripts.Add(script);
             return this;
         }
 
@@ -32,11 +33,20 @@ namespace System.Management.Automation
                 ?? new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             var runner = new ScriptRunner(variables); // reads the site file afresh
             var output = new List<PSObject>();
-            foreach (string script in scripts)
+            foreach (string script in Commands.Scripts)
                 output = runner.Run(script);
             return new Collection<PSObject>(output);
         }
 
         public void Dispose() { }
+    }
+
+    public sealed class PSCommand
+    {
+        internal List<string> Scripts { get; } = new List<string>();
+
+        internal PSCommand() { }
+
+        public void Clear() => Scripts.Clear();
     }
 }

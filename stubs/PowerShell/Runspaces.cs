@@ -10,7 +10,7 @@ namespace System.Management.Automation.Runspaces
         public static Runspace CreateRunspace() => new Runspace();
     }
 
-    public class Runspace
+    public class Runspace : IDisposable
     {
         internal Runspace() { }
 
@@ -21,6 +21,8 @@ namespace System.Management.Automation.Runspaces
         public void Open() => IsOpen = true;
 
         public void Close() => IsOpen = false;
+
+        public void Dispose() => Close();
     }
 
     public class SessionStateProxy
