@@ -94,7 +94,7 @@ public class DeliveryGroupTests : SiteTest
 
         ListView machines = Get<ListView>(form, "listViewDgServer");
         machines.Items[1].Selected = true;
-        Raise(machines, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+        Raise(machines, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0), false);
         Server server = WaitForForm<Server>("Server", () => Server.Globals.SrvFullLoad);
         Assert.Equal("LAB\\SRV02", OnItsThread(server, () => Get<TextBox>(server, "textBoxXaServer").Text));
     }

@@ -93,12 +93,12 @@ public class SearchTests : SiteTest
     public void DoubleClickOnAServerOpensTheServerWindowOnce()
     {
         Search("radioButtonSrv", "SRV02");
-        DoubleClickRow(Results, 0);
+        DoubleClickRow(Results, 0, false);
         Server server = WaitForForm<Server>("Server", () => Server.Globals.SrvFullLoad);
         Assert.Equal("LAB\\SRV02", OnItsThread(server, () => Get<TextBox>(server, "textBoxXaServer").Text));
 
         Search("radioButtonSrv", "SRV01");
-        DoubleClickRow(Results, 0);
+        DoubleClickRow(Results, 0, false);
         System.Threading.Thread.Sleep(500);
         Assert.Single(OpenForms().OfType<Server>());
     }
@@ -107,7 +107,7 @@ public class SearchTests : SiteTest
     public void DoubleClickOnADeliveryGroupOpensItsWindow()
     {
         Search("radioButtonDG", "office");
-        DoubleClickRow(Results, 0);
+        DoubleClickRow(Results, 0, false);
         FormDG group = WaitForForm<FormDG>("FormDG", () => FormDG.Globals.DGFullLoad);
         Assert.Equal("AppsOnly", OnItsThread(group, () => Get<TextBox>(group, "textBoxDgDeliType").Text));
     }

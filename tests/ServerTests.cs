@@ -137,7 +137,7 @@ public class ServerTests : SiteTest
         Raise(group, "OnMouseLeave", EventArgs.Empty);
         Assert.Equal(Color.FromArgb(80, 80, 80), group.BackColor);
 
-        Raise(group, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Raise(group, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0), false);
         FormDG dg = WaitForForm<FormDG>("FormDG", () => FormDG.Globals.DGFullLoad);
         Assert.Equal("DG-Finance", OnItsThread(dg, () => Get<TextBox>(dg, "textBoxDgName").Text));
     }

@@ -17,6 +17,8 @@ using Xunit;
 /// </summary>
 public abstract class SiteTest : IDisposable
 {
+    private static readonly System.Collections.Generic.List<Thread> WindowThreads = new System.Collections.Generic.List<Thread>();
+
     protected readonly string SitePath = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid() + ".xml");
 
     protected SiteTest()
@@ -41,6 +43,11 @@ public abstract class SiteTest : IDisposable
                 form.BeginInvoke((Action)form.Close);
             WaitUntil(() => !OpenForms().Contains(form), 2000, ownThread);
         }
+        // A window's thread still frees its drawing objects after the window has left the open
+        // forms, so the next test waits until that thread has ended.
+        foreach (Thread thread in WindowThreads)
+            thread.Join(2000);
+        WindowThreads.Clear();
         File.Delete(SitePath);
     }
 
@@ -83,12 +90,16 @@ public abstract class SiteTest : IDisposable
 
     protected static T Get<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-    /// <summary>Raises a control's event the way a user's action does, through its On... method.</summary>
-    protected static void Raise(Control control, string onMethod, EventArgs e)
+    /// <summary>
+    /// Raises a control's event the way a user's action does, through its On... method, then handles
+    /// this thread's window messages unless the event opens a window on a thread of its own.
+    /// </summary>
+    protected static void Raise(Control control, string onMethod, EventArgs e, bool handleMessages = true)
     {
         MethodInfo method = control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
         method.Invoke(control, new object[] { e });
-        Application.DoEvents();
+        if (handleMessages)
+            Application.DoEvents();
     }
 
     protected static string Text(Form form, string textBox) => Get<TextBox>(form, textBox).Text;
@@ -98,10 +109,10 @@ public abstract class SiteTest : IDisposable
 
     protected static void Click(Control control) => Raise(control, "OnClick", EventArgs.Empty);
 
-    protected static void DoubleClickRow(ListView list, int row)
+    protected static void DoubleClickRow(ListView list, int row, bool handleMessages = true)
     {
         list.Items[row].Selected = true;
-        Raise(list, "OnDoubleClick", EventArgs.Empty);
+        Raise(list, "OnDoubleClick", EventArgs.Empty, handleMessages);
     }
 
     protected static void ColumnClick(ListView list, int column) => Raise(list, "OnColumnClick", new ColumnClickEventArgs(column));
@@ -164,6 +175,10 @@ public abstract class SiteTest : IDisposable
         T form = null;
         if (!WaitUntil(() => (form = OpenForms().OfType<T>().FirstOrDefault(f => f.Name == name)) != null && fullLoad() == "True", 10000, false))
             throw new TimeoutException(name + " did not open");
+        // Its thread paints what is still pending before this one paints again: Mono's drawing
+        // library was seen to corrupt its heap when two threads paint at once.
+        Thread.Sleep(100);
+        WindowThreads.Add((Thread)form.Invoke((Func<Thread>)(() => { Application.DoEvents(); return Thread.CurrentThread; })));
         return form;
     }
 
