@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,7 +18,7 @@ using Xunit;
 /// </summary>
 public abstract class SiteTest : IDisposable
 {
-    private static readonly System.Collections.Generic.List<Thread> WindowThreads = new System.Collections.Generic.List<Thread>();
+    private static readonly List<Thread> WindowThreads = new List<Thread>();
 
     protected readonly string SitePath = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid() + ".xml");
 
@@ -92,7 +93,7 @@ public abstract class SiteTest : IDisposable
 
     /// <summary>
     /// Raises a control's event the way a user's action does, through its On... method, then handles
-    /// this thread's window messages unless the event opens a window on a thread of its own.
+    /// this thread's window messages unless a window on a thread of its own opens or is open.
     /// </summary>
     protected static void Raise(Control control, string onMethod, EventArgs e, bool handleMessages = true)
     {
