@@ -16,7 +16,7 @@ namespace WindowsFormsApp1
             InitializeComponent();
         }
 
-        private void pictureBox10_Click(object sender, EventArgs e)
+        private void pictureBoxSearch_Click(object sender, EventArgs e)
         {
             listViewSearch.Items.Clear();
             if (String.IsNullOrWhiteSpace(textBoxSearch.Text) || textBoxSearch.Text == "Please enter value")
@@ -142,7 +142,7 @@ namespace WindowsFormsApp1
             {
                 // Enter runs the same handler as clicking the search image; the null EventArgs is
                 // never read there.
-                pictureBox10_Click(pictureBox10, null);
+                pictureBoxSearch_Click(pictureBoxSearch, null);
             }
         }
 

@@ -58,18 +58,18 @@ namespace WindowsFormsApp1
             this.columnHeaderStartTime = new System.Windows.Forms.ColumnHeader();
             this.columnProtocol = new System.Windows.Forms.ColumnHeader();
             this.textBoxCountUsr = new System.Windows.Forms.TextBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxCompMgmt = new System.Windows.Forms.PictureBox();
+            this.pictureBoxRealTime = new System.Windows.Forms.PictureBox();
+            this.pictureBoxMstsc = new System.Windows.Forms.PictureBox();
             this.circularProgressBarSrvLoad = new CircularProgressBar.CircularProgressBar();
-            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxKillProcess = new System.Windows.Forms.PictureBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.pictureBox13 = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
+            this.pictureBoxGpUpdate = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxCompMgmt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxRealTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMstsc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxKillProcess)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxGpUpdate)).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -495,45 +495,45 @@ namespace WindowsFormsApp1
             this.textBoxCountUsr.Size = new System.Drawing.Size(25, 20);
             this.textBoxCountUsr.TabIndex = 58;
             // 
-            // pictureBox1
+            // pictureBoxCompMgmt
             // 
-            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
-            this.pictureBox1.Location = new System.Drawing.Point(567, 121);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(39, 34);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 55;
-            this.pictureBox1.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox1, "Computer Managemet");
-            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.pictureBoxCompMgmt.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBoxCompMgmt.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxCompMgmt.Image")));
+            this.pictureBoxCompMgmt.Location = new System.Drawing.Point(567, 121);
+            this.pictureBoxCompMgmt.Name = "pictureBoxCompMgmt";
+            this.pictureBoxCompMgmt.Size = new System.Drawing.Size(39, 34);
+            this.pictureBoxCompMgmt.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxCompMgmt.TabIndex = 55;
+            this.pictureBoxCompMgmt.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBoxCompMgmt, "Computer Managemet");
+            this.pictureBoxCompMgmt.Click += new System.EventHandler(this.pictureBoxCompMgmt_Click);
             // 
-            // pictureBox2
+            // pictureBoxRealTime
             // 
-            this.pictureBox2.AccessibleDescription = "";
-            this.pictureBox2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox2.Image = global::WindowsFormsApp1.Properties.Resources.RealTimeBlue1;
-            this.pictureBox2.Location = new System.Drawing.Point(522, 121);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(39, 34);
-            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox2.TabIndex = 36;
-            this.pictureBox2.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox2, "Realtime Server");
-            this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.pictureBoxRealTime.AccessibleDescription = "";
+            this.pictureBoxRealTime.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBoxRealTime.Image = global::WindowsFormsApp1.Properties.Resources.RealTimeBlue1;
+            this.pictureBoxRealTime.Location = new System.Drawing.Point(522, 121);
+            this.pictureBoxRealTime.Name = "pictureBoxRealTime";
+            this.pictureBoxRealTime.Size = new System.Drawing.Size(39, 34);
+            this.pictureBoxRealTime.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxRealTime.TabIndex = 36;
+            this.pictureBoxRealTime.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBoxRealTime, "Realtime Server");
+            this.pictureBoxRealTime.Click += new System.EventHandler(this.pictureBoxRealTime_Click);
             // 
-            // pictureBox3
+            // pictureBoxMstsc
             // 
-            this.pictureBox3.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
-            this.pictureBox3.Location = new System.Drawing.Point(612, 121);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(39, 34);
-            this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox3.TabIndex = 59;
-            this.pictureBox3.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox3, "Mstsc");
-            this.pictureBox3.Click += new System.EventHandler(this.pictureBox3_Click);
+            this.pictureBoxMstsc.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBoxMstsc.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxMstsc.Image")));
+            this.pictureBoxMstsc.Location = new System.Drawing.Point(612, 121);
+            this.pictureBoxMstsc.Name = "pictureBoxMstsc";
+            this.pictureBoxMstsc.Size = new System.Drawing.Size(39, 34);
+            this.pictureBoxMstsc.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxMstsc.TabIndex = 59;
+            this.pictureBoxMstsc.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBoxMstsc, "Mstsc");
+            this.pictureBoxMstsc.Click += new System.EventHandler(this.pictureBoxMstsc_Click);
             // 
             // circularProgressBarSrvLoad
             // 
@@ -568,18 +568,18 @@ namespace WindowsFormsApp1
             this.circularProgressBarSrvLoad.TextMargin = new System.Windows.Forms.Padding(1, 4, 0, 0);
             this.circularProgressBarSrvLoad.Value = 1;
             // 
-            // pictureBox8
+            // pictureBoxKillProcess
             // 
-            this.pictureBox8.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox8.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox8.Image")));
-            this.pictureBox8.Location = new System.Drawing.Point(299, 391);
-            this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(18, 18);
-            this.pictureBox8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox8.TabIndex = 74;
-            this.pictureBox8.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox8, "Kill Process");
-            this.pictureBox8.Click += new System.EventHandler(this.pictureBox8_Click);
+            this.pictureBoxKillProcess.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBoxKillProcess.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxKillProcess.Image")));
+            this.pictureBoxKillProcess.Location = new System.Drawing.Point(299, 391);
+            this.pictureBoxKillProcess.Name = "pictureBoxKillProcess";
+            this.pictureBoxKillProcess.Size = new System.Drawing.Size(18, 18);
+            this.pictureBoxKillProcess.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxKillProcess.TabIndex = 74;
+            this.pictureBoxKillProcess.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBoxKillProcess, "Kill Process");
+            this.pictureBoxKillProcess.Click += new System.EventHandler(this.pictureBoxKillProcess_Click);
             // 
             // toolTip1
             // 
@@ -588,19 +588,19 @@ namespace WindowsFormsApp1
             this.toolTip1.InitialDelay = 100;
             this.toolTip1.ReshowDelay = 20;
             // 
-            // pictureBox13
+            // pictureBoxGpUpdate
             // 
-            this.pictureBox13.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox13.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox13.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox13.Image")));
-            this.pictureBox13.Location = new System.Drawing.Point(456, 122);
-            this.pictureBox13.Name = "pictureBox13";
-            this.pictureBox13.Size = new System.Drawing.Size(61, 33);
-            this.pictureBox13.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox13.TabIndex = 78;
-            this.pictureBox13.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox13, "Gpupdate /force");
-            this.pictureBox13.Click += new System.EventHandler(this.pictureBox13_Click);
+            this.pictureBoxGpUpdate.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxGpUpdate.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBoxGpUpdate.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxGpUpdate.Image")));
+            this.pictureBoxGpUpdate.Location = new System.Drawing.Point(456, 122);
+            this.pictureBoxGpUpdate.Name = "pictureBoxGpUpdate";
+            this.pictureBoxGpUpdate.Size = new System.Drawing.Size(61, 33);
+            this.pictureBoxGpUpdate.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxGpUpdate.TabIndex = 78;
+            this.pictureBoxGpUpdate.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBoxGpUpdate, "Gpupdate /force");
+            this.pictureBoxGpUpdate.Click += new System.EventHandler(this.pictureBoxGpUpdate_Click);
             // 
             // Server
             // 
@@ -609,18 +609,18 @@ namespace WindowsFormsApp1
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.FromArgb(50, 50, 50);
             this.ClientSize = new System.Drawing.Size(666, 665);
-            this.Controls.Add(this.pictureBox13);
-            this.Controls.Add(this.pictureBox8);
+            this.Controls.Add(this.pictureBoxGpUpdate);
+            this.Controls.Add(this.pictureBoxKillProcess);
             this.Controls.Add(this.circularProgressBarSrvLoad);
-            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.pictureBoxMstsc);
             this.Controls.Add(this.textBoxCountUsr);
             this.Controls.Add(this.listViewSrvuser);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBoxCompMgmt);
             this.Controls.Add(this.textBoxCountProcess);
             this.Controls.Add(this.textBoxCountGpo);
             this.Controls.Add(this.buttonGpoSrv);
             this.Controls.Add(this.listViewGpoSrv);
-            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pictureBoxRealTime);
             this.Controls.Add(this.listViewProcess);
             this.Controls.Add(this.textBoxGo);
             this.Controls.Add(this.label12);
@@ -656,11 +656,11 @@ namespace WindowsFormsApp1
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Server_FormClosed);
             this.Load += new System.EventHandler(this.Server_Load);
             this.Shown += new System.EventHandler(this.Server_Shown);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxCompMgmt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxRealTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMstsc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxKillProcess)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxGpUpdate)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -695,13 +695,13 @@ namespace WindowsFormsApp1
         private System.Windows.Forms.ColumnHeader ColID;
         private System.Windows.Forms.ColumnHeader ColProcess;
         private System.Windows.Forms.ColumnHeader ColPID;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBoxRealTime;
         private System.Windows.Forms.ListView listViewGpoSrv;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.Button buttonGpoSrv;
         private System.Windows.Forms.TextBox textBoxCountGpo;
         private System.Windows.Forms.TextBox textBoxCountProcess;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBoxCompMgmt;
         private System.Windows.Forms.ListView listViewSrvuser;
         private System.Windows.Forms.ColumnHeader columnHeaderID;
         private System.Windows.Forms.ColumnHeader columnHeaderUsr;
@@ -709,10 +709,10 @@ namespace WindowsFormsApp1
         private System.Windows.Forms.TextBox textBoxCountUsr;
         private System.Windows.Forms.ColumnHeader columnHeaderStartTime;
         private System.Windows.Forms.ColumnHeader columnProtocol;
-        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBoxMstsc;
         private CircularProgressBar.CircularProgressBar circularProgressBarSrvLoad;
-        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBoxKillProcess;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.PictureBox pictureBox13;
+        private System.Windows.Forms.PictureBox pictureBoxGpUpdate;
     }
 }

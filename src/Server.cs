@@ -327,7 +327,7 @@ namespace WindowsFormsApp1
             FormRealTime.ShowDialog();
         }
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pictureBoxRealTime_Click(object sender, EventArgs e)
         {
             FormRealTime FormRealTime = new FormRealTime();
             FormRealTime.ShowDialog();
@@ -360,7 +360,7 @@ namespace WindowsFormsApp1
             }
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void pictureBoxCompMgmt_Click(object sender, EventArgs e)
         {
             Process process = new Process();
             process.StartInfo.FileName = Environment.ExpandEnvironmentVariables("%SystemRoot%\\system32\\compmgmt.msc");
@@ -428,7 +428,7 @@ namespace WindowsFormsApp1
         }
 
       
-        private void pictureBox3_Click(object sender, EventArgs e)
+        private void pictureBoxMstsc_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(textBoxXaServer.Text))
                 {
@@ -441,7 +441,7 @@ namespace WindowsFormsApp1
 
         }
 
-        private void pictureBox8_Click(object sender, EventArgs e)
+        private void pictureBoxKillProcess_Click(object sender, EventArgs e)
         {
             // Nothing is done without a selected row.
             if(listViewProcess.Items.Count == 0 || listViewProcess.SelectedItems.Count == 0)
@@ -500,7 +500,7 @@ namespace WindowsFormsApp1
             Form_GpUpdate.ShowDialog();
         }
 
-        private void pictureBox13_Click(object sender, EventArgs e)
+        private void pictureBoxGpUpdate_Click(object sender, EventArgs e)
         {
             Form_GpUpdate Form_GpUpdate = new Form_GpUpdate();
             Form_GpUpdate.ShowDialog();

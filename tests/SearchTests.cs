@@ -20,7 +20,7 @@ public class SearchTests : SiteTest
     {
         Get<RadioButton>(form, radioButton).PerformClick();
         Get<TextBox>(form, "textBoxSearch").Text = text;
-        Click(Get<PictureBox>(form, "pictureBox10"));
+        Click(Get<PictureBox>(form, "pictureBoxSearch"));
         return Column(Results, 0);
     }
 

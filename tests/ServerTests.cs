@@ -102,7 +102,7 @@ public class ServerTests : SiteTest
     {
         Server form = OpenServer("LAB\\SRV01");
         ListView processes = Get<ListView>(form, "listViewProcess");
-        PictureBox kill = Get<PictureBox>(form, "pictureBox8");
+        PictureBox kill = Get<PictureBox>(form, "pictureBoxKillProcess");
         Click(kill);
         Assert.Equal(5, processes.Items.Count);
         Assert.Contains("notepad.exe", Processes("SRV01"));
@@ -144,8 +144,8 @@ public class ServerTests : SiteTest
 
     [Theory]
     // Mono splits the arguments as a shell does, so the program gets "/computer=\SRV02" for the "\\SRV02" Windows passes on.
-    [InlineData("pictureBox1", "compmgmt.msc", "/computer=\\SRV02")]
-    [InlineData("pictureBox3", "mstsc.exe", "/v SRV02")]
+    [InlineData("pictureBoxCompMgmt", "compmgmt.msc", "/computer=\\SRV02")]
+    [InlineData("pictureBoxMstsc", "mstsc.exe", "/v SRV02")]
     public void IconsLaunchTheWindowsProgramsForTheHost(string icon, string program, string arguments)
     {
         // A recording script of the test's own stands in for the program under %SystemRoot%\system32.

@@ -19,7 +19,7 @@ public class WindowsTests : SiteTest
             Assert.Equal(8000, bar.Value);
             Assert.Equal(Color.Red, bar.ProgressColor);
         });
-        Click(Get<PictureBox>(server, "pictureBox2"));
+        Click(Get<PictureBox>(server, "pictureBoxRealTime"));
         verify();
     }
 
@@ -28,7 +28,7 @@ public class WindowsTests : SiteTest
     {
         Server server = OpenServer("LAB\\SRV02");
         var verify = WhenOpen<Form_GpUpdate>(gpUpdate => Assert.StartsWith("Started", Get<TextBox>(gpUpdate, "textBoxGpUpdate").Text));
-        Click(Get<PictureBox>(server, "pictureBox13"));
+        Click(Get<PictureBox>(server, "pictureBoxGpUpdate"));
         verify();
         Assert.Contains("gpupdate.exe", Processes("SRV02"));
         Assert.DoesNotContain("gpupdate.exe", Processes("SRV01"));
