@@ -29,7 +29,7 @@ namespace WindowsFormsApp1
         private TextBox textBoxTotalDeskt;
         private Label labelTotDesk;
         private TextBox textBoxTotalApps;
-        private Label labelTotDeskt;
+        private Label labelTotApps;
         private TextBox textBoxDgPublishName;
         private Label labelPublishName;
         private TextBox textBoxDgDeliType;
@@ -96,9 +96,9 @@ namespace WindowsFormsApp1
                 // 2147483647 is Int32.MaxValue, so the broker's record cap never truncates the
                 // result.
                 powerShellInstance.AddScript("get-brokerDesktopGroup -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 $VarPoshDG|select Name,DeliveryType,Description,PublishedName,TotalApplications, +TotalDesktops,Sessions,TotalDesktops,DesktopsInUse,DesktopsUnregistered,InMaintenanceMode,Uid,Enabled,InMaintenanceMode");
-                Collection<PSObject> returnSendTo = powerShellInstance.Invoke();
+                Collection<PSObject> returnDg = powerShellInstance.Invoke();
                 //Loop the results
-                foreach (PSObject result in returnSendTo)
+                foreach (PSObject result in returnDg)
                 {
                   
                         textBoxDgName.Text = result.Members["Name"].Value.ToString();
@@ -198,14 +198,14 @@ namespace WindowsFormsApp1
 
 
                 int intLoad = 0;
-                int total1 = 0;
+                int totalMachines = 0;
                 // Loop servers properties
                 foreach (PSObject result in returnDgServer)
                 {
                     // Every returned machine is counted here, before its fields are read. A
                     // machine whose load could not be read still adds to the divisor and
                     // contributes 0 load.
-                    total1++;
+                    totalMachines++;
                     ListViewItem item0 = new ListViewItem(result.Members["MachineName"].Value.ToString());
                     // A null or non-numeric LoadIndex adds no load. A null one leaves the load
                     // cell empty, so the later cells stay under their own columns.
@@ -230,22 +230,22 @@ namespace WindowsFormsApp1
                     }
 
                 }
-                textBoxCountDgSrv.Text = total1.ToString();
+                textBoxCountDgSrv.Text = totalMachines.ToString();
                 // Averages the machines' LoadIndex values as a percentage, assuming each machine's
                 // full load is 10000. For example, two machines at 5000 and 2500 give 7500 * 100 /
                 // 20000 = 37; integer division drops the fraction. With no machines the result is
                 // 0, so there is no division by zero.
-                int intLoad1 = total1 > 0 ? intLoad * 100 / (total1 * 10000) : 0;
-                circularProgressBarDgLoad.Value = intLoad1;
-                circularProgressBarDgLoad.Text = String.Format("{0:0}%", intLoad1);
+                int loadPercent = totalMachines > 0 ? intLoad * 100 / (totalMachines * 10000) : 0;
+                circularProgressBarDgLoad.Value = loadPercent;
+                circularProgressBarDgLoad.Text = String.Format("{0:0}%", loadPercent);
 
                 // Thresholds: above 75 is red, 51 to 75 is orange, and 50 or below is green.
-                if (intLoad1 > 50 && intLoad1 <= 75)
+                if (loadPercent > 50 && loadPercent <= 75)
                 {
                     circularProgressBarDgLoad.ProgressColor = Color.DarkOrange;
                 }
 
-                else if (intLoad1 > 75)
+                else if (loadPercent > 75)
                 {
                     circularProgressBarDgLoad.ProgressColor = Color.Red;
                 }
@@ -452,19 +452,19 @@ namespace WindowsFormsApp1
                         // The Id returned here links the following Set call to this audit entry.
                         // If no object comes back, the Id stays an empty string.
                         powerShellInstance.AddScript("Start-LogHighLevelOperation -adminaddress $VarPoshDDC -Text $VarPoshTxt -Source 'XenAppUsr7x'");
-                        Collection<PSObject> returnVar = powerShellInstance.Invoke();
-                        string pb = "";
-                        foreach (PSObject result in returnVar)
+                        Collection<PSObject> returnOperation = powerShellInstance.Invoke();
+                        string IdMaint = "";
+                        foreach (PSObject result in returnOperation)
                         {
                         // Only the Id of the last returned object is kept.
-                        pb = result.Members["Id"].Value.ToString();
+                        IdMaint = result.Members["Id"].Value.ToString();
                          
                         }
 
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
-                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
                         powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         // LoggingId attaches this change to the audit operation opened above. It
@@ -474,7 +474,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
-                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
                         powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix*");
                         // The operation is always closed as successful; the outcome of the Set
@@ -489,8 +489,8 @@ namespace WindowsFormsApp1
                         // The state is re-read from the broker rather than assumed, so the box
                         // shows what the server actually holds.
                         powerShellInstance.AddScript("get-brokerDesktopGroup -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 $VarPoshDG|select Name,InMaintenanceMode");
-                        Collection<PSObject> returnSendTo = powerShellInstance.Invoke();
-                        foreach (PSObject result in returnSendTo) { 
+                        Collection<PSObject> returnDg = powerShellInstance.Invoke();
+                        foreach (PSObject result in returnDg) { 
                             Console.WriteLine("Check after " + result.Members["InMaintenanceMode"].Value.ToString());
                             if (result.Members["InMaintenanceMode"].Value.ToString() == "True")
                             {
@@ -527,35 +527,35 @@ namespace WindowsFormsApp1
                         // The Id opened here must be passed to both the Set and the Stop calls
                         // below.
                         powerShellInstance.AddScript("Start-LogHighLevelOperation -adminaddress $VarPoshDDC -Text $VarPoshTxt -Source 'XenAppUsr7x'");
-                        Collection<PSObject> returnVar = powerShellInstance.Invoke();
-                        string pb = "";
-                        foreach (PSObject result in returnVar)
+                        Collection<PSObject> returnOperation = powerShellInstance.Invoke();
+                        string IdMaint = "";
+                        foreach (PSObject result in returnOperation)
                         {
-                            pb = result.Members["Id"].Value.ToString();
+                            IdMaint = result.Members["Id"].Value.ToString();
 
                         }
-                        Console.WriteLine("Id true:"+pb);
+                        Console.WriteLine("Id true:"+IdMaint);
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
-                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
                         powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         // Setting maintenance to False is tagged with the same audit Id.
                         powerShellInstance.AddScript("Set-BrokerDesktopGroup -adminaddress $VarPoshDDC -InMaintenanceMode $False -LoggingId $IdMaint -Name $VarPoshDG");
                         Collection<PSObject> returnP1 = powerShellInstance.Invoke();
-                        Console.WriteLine("Id true :" + pb);
+                        Console.WriteLine("Id true :" + IdMaint);
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
-                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", pb);
+                        powerShellInstance.Runspace.SessionStateProxy.SetVariable("IdMaint", IdMaint);
                         powerShellInstance.Commands.Clear();
                         powerShellInstance.AddScript("asnp Citrix*");
                         // The audit operation is closed as successful whatever the Set call
                         // produced.
                         powerShellInstance.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
                         Collection<PSObject> returnP2 = powerShellInstance.Invoke();
-                        Console.WriteLine("Id true :" + pb);
+                        Console.WriteLine("Id true :" + IdMaint);
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
@@ -563,8 +563,8 @@ namespace WindowsFormsApp1
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         powerShellInstance.AddScript("get-brokerDesktopGroup -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 $VarPoshDG|select Name,InMaintenanceMode");
                         // The box is refreshed from the server's reported state.
-                        Collection<PSObject> returnSendTo = powerShellInstance.Invoke();
-                        foreach (PSObject result in returnSendTo)
+                        Collection<PSObject> returnDg = powerShellInstance.Invoke();
+                        foreach (PSObject result in returnDg)
                         {
                             Console.WriteLine("Check after " + result.Members["InMaintenanceMode"].Value.ToString());
                             if (result.Members["InMaintenanceMode"].Value.ToString() == "True")
@@ -638,7 +638,7 @@ namespace WindowsFormsApp1
             this.textBoxTotalDeskt = new System.Windows.Forms.TextBox();
             this.labelTotDesk = new System.Windows.Forms.Label();
             this.textBoxTotalApps = new System.Windows.Forms.TextBox();
-            this.labelTotDeskt = new System.Windows.Forms.Label();
+            this.labelTotApps = new System.Windows.Forms.Label();
             this.textBoxDgPublishName = new System.Windows.Forms.TextBox();
             this.labelPublishName = new System.Windows.Forms.Label();
             this.textBoxDgDeliType = new System.Windows.Forms.TextBox();
@@ -735,16 +735,16 @@ namespace WindowsFormsApp1
             this.textBoxTotalApps.TabIndex = 23;
             this.textBoxTotalApps.TabStop = false;
             // 
-            // labelTotDeskt
+            // labelTotApps
             // 
-            this.labelTotDeskt.AutoSize = true;
-            this.labelTotDeskt.ForeColor = System.Drawing.Color.White;
-            this.labelTotDeskt.Location = new System.Drawing.Point(8, 123);
-            this.labelTotDeskt.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.labelTotDeskt.Name = "labelTotDeskt";
-            this.labelTotDeskt.Size = new System.Drawing.Size(90, 13);
-            this.labelTotDeskt.TabIndex = 22;
-            this.labelTotDeskt.Text = "Total applications";
+            this.labelTotApps.AutoSize = true;
+            this.labelTotApps.ForeColor = System.Drawing.Color.White;
+            this.labelTotApps.Location = new System.Drawing.Point(8, 123);
+            this.labelTotApps.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.labelTotApps.Name = "labelTotApps";
+            this.labelTotApps.Size = new System.Drawing.Size(90, 13);
+            this.labelTotApps.TabIndex = 22;
+            this.labelTotApps.Text = "Total applications";
             // 
             // textBoxDgPublishName
             // 
@@ -1151,7 +1151,7 @@ namespace WindowsFormsApp1
             this.Controls.Add(this.textBoxTotalDeskt);
             this.Controls.Add(this.labelTotDesk);
             this.Controls.Add(this.textBoxTotalApps);
-            this.Controls.Add(this.labelTotDeskt);
+            this.Controls.Add(this.labelTotApps);
             this.Controls.Add(this.textBoxDgPublishName);
             this.Controls.Add(this.labelPublishName);
             this.Controls.Add(this.textBoxDgDeliType);

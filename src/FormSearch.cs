@@ -46,13 +46,13 @@ namespace WindowsFormsApp1
                         // The runspace is closed here; if Invoke throws, its using declaration
                         // still disposes it.
                         runspace.Close();
-                        foreach (PSObject rowp3 in result)
+                        foreach (PSObject row in result)
                         {
-                            ListViewItem listViewItem = new ListViewItem(rowp3.Members["ApplicationName"].Value.ToString());
+                            ListViewItem listViewItem = new ListViewItem(row.Members["ApplicationName"].Value.ToString());
                             // The Uid goes into a second column of width 0, so it stays hidden;
                             // the double-click handler reads it from SubItems[1] to open the
                             // application.
-                            listViewItem.SubItems.Add(rowp3.Members["Uid"].Value.ToString());
+                            listViewItem.SubItems.Add(row.Members["Uid"].Value.ToString());
                             listViewSearch.Items.Add(listViewItem);
                         }
                         // Searchvar is set only after a successful search, so the double-click
@@ -74,9 +74,9 @@ namespace WindowsFormsApp1
                         powerShellInstance.AddScript("get-brokermachine -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 |?{$_.MachineName -match $VarPoshSearch}");
                         Collection<PSObject> result = powerShellInstance.Invoke();
                         runspace.Close();
-                        foreach (PSObject rowp3 in result)
+                        foreach (PSObject row in result)
                         {
-                            ListViewItem listViewItem = new ListViewItem(rowp3.Members["MachineName"].Value.ToString());
+                            ListViewItem listViewItem = new ListViewItem(row.Members["MachineName"].Value.ToString());
                             listViewSearch.Items.Add(listViewItem);
 
                         }
@@ -96,9 +96,9 @@ namespace WindowsFormsApp1
                         powerShellInstance.AddScript("get-brokerdesktopgroup -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 |?{$_.Name -match $VarPoshSearch}");
                         Collection<PSObject> result = powerShellInstance.Invoke();
                         runspace.Close();
-                        foreach (PSObject rowp3 in result)
+                        foreach (PSObject row in result)
                         {
-                            ListViewItem listViewItem = new ListViewItem(rowp3.Members["Name"].Value.ToString());
+                            ListViewItem listViewItem = new ListViewItem(row.Members["Name"].Value.ToString());
                             listViewSearch.Items.Add(listViewItem);
 
                         }
@@ -118,9 +118,9 @@ namespace WindowsFormsApp1
                         powerShellInstance.AddScript("get-brokercatalog -adminaddress $VarPoshDDC -MaxRecordCount 2147483647 |?{$_.Name -match $VarPoshSearch}");
                         Collection<PSObject> result = powerShellInstance.Invoke();
                         runspace.Close();
-                        foreach (PSObject rowp3 in result)
+                        foreach (PSObject row in result)
                         {
-                            ListViewItem listViewItem = new ListViewItem(rowp3.Members["Name"].Value.ToString());
+                            ListViewItem listViewItem = new ListViewItem(row.Members["Name"].Value.ToString());
                             listViewSearch.Items.Add(listViewItem);
 
                         }

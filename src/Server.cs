@@ -237,28 +237,28 @@ namespace WindowsFormsApp1
             ms.Connect();
             // MEM
             ObjectQuery q = new ObjectQuery("SELECT Capacity FROM Win32_PhysicalMemory");
-            ManagementObjectSearcher seachr = new ManagementObjectSearcher(ms, q);
+            ManagementObjectSearcher memorySearcher = new ManagementObjectSearcher(ms, q);
             UInt64 ram = 0;
-            foreach (ManagementObject moResult in seachr.Get())
+            foreach (ManagementObject moResult in memorySearcher.Get())
                 ram = ram + (UInt64)moResult["Capacity"];
             // The summed module capacities in bytes are divided by 1073741824 (2^30) with integer
             // division. For example, 17179869184 bytes gives 16, and 12.5 GiB shows as 12.
             textBoxGo.Text = string.Format("{0}", ram / 1073741824);
             // CPU
             ObjectQuery q2 = new ObjectQuery("SELECT NumberOfProcessors FROM Win32_ComputerSystem");
-            ManagementObjectSearcher seach2 = new ManagementObjectSearcher(ms, q2);
+            ManagementObjectSearcher cpuSearcher = new ManagementObjectSearcher(ms, q2);
             UInt32 cpu = 0;
 
             // Win32_ComputerSystem returns a single instance, so the sum is that instance's
             // NumberOfProcessors, which is the count of physical processors rather than cores.
-            foreach (ManagementObject moResult in seach2.Get())
+            foreach (ManagementObject moResult in cpuSearcher.Get())
                 cpu = cpu + (UInt32)moResult["NumberOfProcessors"];
             textBoxCpu.Text = string.Format("{0}", cpu);
 
             // VirtualorPhysical
             ObjectQuery q3 = new ObjectQuery("SELECT Manufacturer FROM Win32_ComputerSystem");
-            ManagementObjectSearcher seach3 = new ManagementObjectSearcher(ms, q3);
-            foreach (ManagementObject moResult in seach3.Get())
+            ManagementObjectSearcher manufacturerSearcher = new ManagementObjectSearcher(ms, q3);
+            foreach (ManagementObject moResult in manufacturerSearcher.Get())
             {
                 // The manufacturer is lowercased so the substring checks match regardless of case.
                 // Any manufacturer not in this list is reported as Physical.
@@ -276,9 +276,9 @@ namespace WindowsFormsApp1
             listViewProcess.Items.Clear();
             textBoxCountProcess.Text = "";
             ObjectQuery q4 = new ObjectQuery("SELECT * FROM Win32_Process");
-            ManagementObjectSearcher seach4 = new ManagementObjectSearcher(ms, q4);
+            ManagementObjectSearcher processSearcher = new ManagementObjectSearcher(ms, q4);
             int Cpt2 = 0;
-            foreach (ManagementObject moResult in seach4.Get())
+            foreach (ManagementObject moResult in processSearcher.Get())
             {
                 Cpt2 += 1;
                 // The columns are SessionId, Name and ProcessId, in that order. The kill handler
@@ -307,9 +307,9 @@ namespace WindowsFormsApp1
             ms.Connect();
             // PROCESS
             ObjectQuery q = new ObjectQuery("SELECT * FROM Win32_Process");
-            ManagementObjectSearcher seach = new ManagementObjectSearcher(ms, q);
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher(ms, q);
             int Cpt = 0;
-            foreach (ManagementObject moResult in seach.Get())
+            foreach (ManagementObject moResult in searcher.Get())
             {
                 Cpt += 1;
                 ListViewItem vi = new ListViewItem(moResult["SessionId"].ToString());
@@ -342,9 +342,9 @@ namespace WindowsFormsApp1
                     ManagementScope ms2 = new ManagementScope(string.Format("\\\\" + Program.GlobalSrv.Split('\\')[1] + "\\root\\RSOP\\Computer", "."));
                     ms2.Connect();
                     ObjectQuery q2 = new ObjectQuery("SELECT * FROM RSOP_GPO");
-                    ManagementObjectSearcher seach2 = new ManagementObjectSearcher(ms2, q2);
+                    ManagementObjectSearcher searcher = new ManagementObjectSearcher(ms2, q2);
                     int Cpt = 0;
-                    foreach (ManagementObject moResult in seach2.Get())
+                    foreach (ManagementObject moResult in searcher.Get())
                     {
                         Cpt += 1;
                         ListViewItem vi = new ListViewItem(moResult["Name"].ToString());
