@@ -470,7 +470,7 @@ namespace WindowsFormsApp1
                         // LoggingId attaches this change to the audit operation opened above. It
                         // must run after Start and before Stop.
                         powerShellInstance.AddScript("Set-BrokerDesktopGroup -adminaddress $VarPoshDDC -InMaintenanceMode $True -LoggingId $IdMaint -Name $VarPoshDG");
-                        Collection<PSObject> returnP1 = powerShellInstance.Invoke();
+                        powerShellInstance.Invoke();
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
@@ -480,7 +480,7 @@ namespace WindowsFormsApp1
                         // The operation is always closed as successful; the outcome of the Set
                         // call is not checked.
                         powerShellInstance.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
-                        Collection<PSObject> returnP2 = powerShellInstance.Invoke();
+                        powerShellInstance.Invoke();
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDDC", Form1.Globals.DDC);
@@ -543,7 +543,7 @@ namespace WindowsFormsApp1
                         powerShellInstance.AddScript("asnp Citrix.Broker.Admin.V2");
                         // Setting maintenance to False is tagged with the same audit Id.
                         powerShellInstance.AddScript("Set-BrokerDesktopGroup -adminaddress $VarPoshDDC -InMaintenanceMode $False -LoggingId $IdMaint -Name $VarPoshDG");
-                        Collection<PSObject> returnP1 = powerShellInstance.Invoke();
+                        powerShellInstance.Invoke();
                         Console.WriteLine("Id true :" + IdMaint);
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
@@ -554,7 +554,7 @@ namespace WindowsFormsApp1
                         // The audit operation is closed as successful whatever the Set call
                         // produced.
                         powerShellInstance.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
-                        Collection<PSObject> returnP2 = powerShellInstance.Invoke();
+                        powerShellInstance.Invoke();
                         Console.WriteLine("Id true :" + IdMaint);
                         powerShellInstance.Runspace = runspace;
                         powerShellInstance.Runspace.SessionStateProxy.SetVariable("VarPoshDG", Program.GlobalDG);
@@ -591,8 +591,7 @@ namespace WindowsFormsApp1
         {
             // Only one Server window is allowed. If a form named "Server" is already open, the
             // double-click is ignored.
-            Form ExistingForm = Application.OpenForms["Server"];
-            if (ExistingForm is Server)
+            if (Application.OpenForms["Server"] is Server)
             {
                 Console.WriteLine("already open Server");
             }

@@ -130,7 +130,7 @@ namespace WindowsFormsApp1
 
                 else
                 {
-                    DialogResult result2 = MessageBox.Show("Please check a radio button", "Log off information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Please check a radio button", "Log off information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
             }
@@ -169,8 +169,7 @@ namespace WindowsFormsApp1
                 Program.GlobalSrv = listViewSearch.SelectedItems[0].Text;
                 // Application.OpenForms is looked up by form Name, so this finds a window only if
                 // its Name is "Server".
-                Form open3 = Application.OpenForms["Server"];
-                if (open3 is Server)
+                if (Application.OpenForms["Server"] is Server)
                 {
                     Console.WriteLine("already open Server");
                 }
@@ -179,10 +178,9 @@ namespace WindowsFormsApp1
             else if (Globals.Searchvar == "DG")
             {
                 Program.GlobalDG = listViewSearch.SelectedItems[0].Text;
-                Form open3 = Application.OpenForms["FormDG"];
                 // If a FormDG window is already open, nothing is shown, but GlobalDG has still
                 // been changed to the new selection.
-                if (open3 is FormDG)
+                if (Application.OpenForms["FormDG"] is FormDG)
                     return;
                 {
                     new Thread(() => new FormDG().ShowDialog()).Start();

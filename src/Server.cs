@@ -42,7 +42,6 @@ namespace WindowsFormsApp1
         /// </summary>
         private void Server_Load(object sender, EventArgs e)
         {
-            bool TestPing;
             textBoxXaServer.Text = Program.GlobalSrv;
             using Runspace rs = RunspaceFactory.CreateRunspace();
             rs.Open();
@@ -198,15 +197,12 @@ namespace WindowsFormsApp1
                 textBoxCountUsr.Text = Cpt.ToString();
 
                 // test ping
-                TestPing = false;
                 using Ping myPing = new Ping();
-                byte[] buffer = new byte[34567];
                 // The ping waits at most 400 ms, so a slow or silent host shows red rather than
                 // holding up the load for long. A machine without an address is not pinged and
                 // shows red.
                 PingReply reply = textBoxIPAddress.Text == "" ? null : myPing.Send(textBoxIPAddress.Text, 400);
 
-                TestPing = (reply?.Status == IPStatus.Success);
                 if (reply?.Status == IPStatus.Success)
                 {
                     textBoxPing.BackColor = Color.LimeGreen;
@@ -680,8 +676,7 @@ namespace WindowsFormsApp1
         private void textBoxSrvDesktopName_MouseClick(object sender, MouseEventArgs e)
         {
             // Only one FormDG is allowed at a time. It is found by form name among the open forms.
-            Form ff = Application.OpenForms["FormDG"];
-            if (ff != null)
+            if (Application.OpenForms["FormDG"] != null)
                 return;
             if(!string.IsNullOrWhiteSpace(textBoxSrvDesktopName.Text))
             {
@@ -752,7 +747,7 @@ namespace WindowsFormsApp1
                     PS.Commands.Clear();
                     PS.AddScript("asnp Citrix.Broker.Admin.V2");
                     PS.AddScript("Set-BrokerMachineMaintenanceMode -adminaddress $VarPoshDDC $VarPoshSrv -MaintenanceMode $True -LoggingId $IdMaint");
-                    var resultsm2 = PS.Invoke();
+                    PS.Invoke();
 
                     PS.Runspace = rs;
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
@@ -761,7 +756,7 @@ namespace WindowsFormsApp1
                     PS.Commands.Clear();
                     PS.AddScript("asnp Citrix*");
                     PS.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
-                    var resultsm3 = PS.Invoke();
+                    PS.Invoke();
 
                     PS.Runspace = rs;
                     PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
@@ -819,7 +814,7 @@ namespace WindowsFormsApp1
                         PS.Commands.Clear();
                         PS.AddScript("asnp Citrix.Broker.Admin.V2");
                         PS.AddScript("Set-BrokerMachineMaintenanceMode -adminaddress $VarPoshDDC $VarPoshSrv -MaintenanceMode $False -LoggingId $IdMaint");
-                        var resultsm2 = PS.Invoke();
+                        PS.Invoke();
 
                         PS.Runspace = rs;
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
@@ -828,7 +823,7 @@ namespace WindowsFormsApp1
                         PS.Commands.Clear();
                         PS.AddScript("asnp Citrix*");
                         PS.AddScript("Stop-LogHighLevelOperation -adminaddress $VarPoshDDC -HighLevelOperationId $IdMaint -IsSuccessful $True");
-                        var resultsm3 = PS.Invoke();
+                        PS.Invoke();
 
                         PS.Runspace = rs;
                         PS.Runspace.SessionStateProxy.SetVariable("VarPoshSrv", Program.GlobalSrv);
